@@ -58,6 +58,7 @@ namespace Editor
             string strBuffer;
             string[] strBufferSplit;
             string strBufferSaveFilePath, strBufferImagePath, strImagePath;
+            ImageData objImageData;
 
             nFlag = 0;
             for (i = 0; i < GlobalValue.nNowQuestionDataNo; i++)
@@ -98,15 +99,15 @@ namespace Editor
 
             objSW = new StreamWriter(strSaveFileName, false, Encoding.Default);
 
-            // Everything before the last backslash is the folder of the save file, kept with its
-            // trailing backslash.
-            strBufferSplit = strSaveFileName.Split('\\');
+            // Everything before the last backslash or slash is the folder of the save file, kept
+            // with a trailing backslash.
+            strBufferSplit = strSaveFileName.Split('\\', '/');
             strBufferSaveFilePath = "";
             for (i = 0; i < strBufferSplit.Length - 1; i++)
             {
                 strBufferSaveFilePath += strBufferSplit[i].ToString() + "\\";
             }
-            strBufferSplit = strSaveFileName.Split('\\');
+            strBufferSplit = strSaveFileName.Split('\\', '/');
             // Images go into a folder named after the save file plus "_Images", beside it; for
             // "C:\q\set.txt" that is "C:\q\set.txt_Images".
             strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString() + "_Images";
@@ -124,16 +125,15 @@ namespace Editor
 
             for (i = 0; i < GlobalValue.nNowQuestionDataNo; i++)
             {
-                // Line breaks become tabs so that each question fits on one line; the loader turns
-                // tabs back into line breaks, and this also rewrites the text held in memory.
-                GlobalValue.objQuestionDatas[i].strQuestionString = GlobalValue.objQuestionDatas[i].strQuestionString.Replace("\r\n", "\t");
+                // Line breaks become tabs in the written row only, so that each question fits on
+                // one line; the loader turns tabs back into line breaks.
                 // Fields are joined by commas with no escaping, so a comma inside any text field
                 // shifts the columns and the loader then rejects the row by its count.
                 strBuffer = GlobalValue.objQuestionDatas[i].bUsed.ToString() + "," + GlobalValue.objQuestionDatas[i].nAnswerNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nAutoFlag.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nCategoryNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nImageNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nIndexNo.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nNextNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nPrevNo.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nSelectNo.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString01.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString02.ToString() + "," +
-                            GlobalValue.objQuestionDatas[i].strInputString03.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString04.ToString() + "," + GlobalValue.objQuestionDatas[i].strQuestionString.ToString() + "," +
+                            GlobalValue.objQuestionDatas[i].strInputString03.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString04.ToString() + "," + GlobalValue.objQuestionDatas[i].strQuestionString.Replace("\r\n", "\t") + "," +
                             GlobalValue.objQuestionDatas[i].strSelectString01.ToString() + "," + GlobalValue.objQuestionDatas[i].strSelectString02.ToString() + "," + GlobalValue.objQuestionDatas[i].strSelectString03.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].strSelectString04.ToString();
                 // For an export an extra ",0" makes 20 fields, which the loader does not accept,
@@ -159,30 +159,35 @@ namespace Editor
 
             for (i = 0; i < GlobalValue.nNowImageDataNo; i++)
             {
+                // Pictures are written in list order, index 0 up, with links to the neighbouring
+                // rows, which are the slots that the loader puts them in.
+                objImageData = GetImageData(i);
+                objImageData.nPrevNo = i - 1;
+                objImageData.nNextNo = (i + 1 < GlobalValue.nNowImageDataNo) ? i + 1 : -1;
                 // On export each picture is copied into the picture folder, overwriting any file
                 // of the same name, and the row keeps a path relative to the save folder.
                 if (nFileFlag == 1)
                 {
-                    strBufferSplit = GlobalValue.objImageDatas[i].strFilePath.Split('\\');
+                    strBufferSplit = objImageData.strFilePath.Split('\\', '/');
                     strImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString();
 
-                    strBufferSplit = strSaveFileName.Split('\\');
+                    strBufferSplit = strSaveFileName.Split('\\', '/');
                     strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString() + "_Images";
 
                     strImagePath = strBufferImagePath + "\\" + strImagePath;
-                    System.IO.File.Copy(GlobalValue.objImageDatas[i].strFilePath, strBufferSaveFilePath + strImagePath, true);
+                    System.IO.File.Copy(objImageData.strFilePath, strBufferSaveFilePath + strImagePath, true);
                 }
                 else
                 {
                     // A working save keeps the full original path, which the loader requires to
                     // exist.
-                    strImagePath = GlobalValue.objImageDatas[i].strFilePath;
+                    strImagePath = objImageData.strFilePath;
 
                 }
 
-                strBuffer = GlobalValue.objImageDatas[i].bUsed.ToString() + "," + GlobalValue.objImageDatas[i].nColorKeyR.ToString() + "," + GlobalValue.objImageDatas[i].nColorKeyG.ToString() + "," +
-                            GlobalValue.objImageDatas[i].nColorKeyB.ToString() + "," + GlobalValue.objImageDatas[i].nIndexNo.ToString() + "," + GlobalValue.objImageDatas[i].nNextNo.ToString() + "," +
-                            GlobalValue.objImageDatas[i].nNo.ToString() + "," + GlobalValue.objImageDatas[i].nPrevNo.ToString() + "," + strImagePath + "," + GlobalValue.objImageDatas[i].strItemName.ToString();
+                strBuffer = objImageData.bUsed.ToString() + "," + objImageData.nColorKeyR.ToString() + "," + objImageData.nColorKeyG.ToString() + "," +
+                            objImageData.nColorKeyB.ToString() + "," + objImageData.nIndexNo.ToString() + "," + objImageData.nNextNo.ToString() + "," +
+                            objImageData.nNo.ToString() + "," + objImageData.nPrevNo.ToString() + "," + strImagePath + "," + objImageData.strItemName.ToString();
                 objSW.WriteLine(strBuffer);
 
 
@@ -681,13 +686,21 @@ namespace Editor
         /// <returns></returns>
         public static int SetImageData(int nIndexNo, string strItemName, string strFilePath, int nColorR, int nColorG, int nColorB)
         {
-            // This takes nIndexNo as a slot number, while the other methods treat it as a list
-            // index.
-            GlobalValue.objImageDatas[nIndexNo].strFilePath = strFilePath;
-            GlobalValue.objImageDatas[nIndexNo].strItemName = strItemName;
-            GlobalValue.objImageDatas[nIndexNo].nColorKeyR = nColorR;
-            GlobalValue.objImageDatas[nIndexNo].nColorKeyG = nColorG;
-            GlobalValue.objImageDatas[nIndexNo].nColorKeyB = nColorB;
+            int i;
+
+            // The entry is looked up by its list index, as GetImageData does.
+            for (i = 0; i < Define.MAX_IMAGEDATA_NO; i++)
+            {
+                if (GlobalValue.objImageDatas[i].nIndexNo == nIndexNo)
+                {
+                    break;
+                }
+            }
+            GlobalValue.objImageDatas[i].strFilePath = strFilePath;
+            GlobalValue.objImageDatas[i].strItemName = strItemName;
+            GlobalValue.objImageDatas[i].nColorKeyR = nColorR;
+            GlobalValue.objImageDatas[i].nColorKeyG = nColorG;
+            GlobalValue.objImageDatas[i].nColorKeyB = nColorB;
             return (0);
         }
     }
