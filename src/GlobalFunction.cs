@@ -127,15 +127,15 @@ namespace Editor
             {
                 // Line breaks become tabs in the written row only, so that each question fits on
                 // one line; the loader turns tabs back into line breaks.
-                // Fields are joined by commas with no escaping, so a comma inside any text field
-                // shifts the columns and the loader then rejects the row by its count.
+                // Fields are joined by commas, so a comma inside a text field is written as a
+                // vertical tab, which the loader turns back into a comma.
                 strBuffer = GlobalValue.objQuestionDatas[i].bUsed.ToString() + "," + GlobalValue.objQuestionDatas[i].nAnswerNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nAutoFlag.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nCategoryNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nImageNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nIndexNo.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nNextNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nPrevNo.ToString() + "," +
-                            GlobalValue.objQuestionDatas[i].nSelectNo.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString01.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString02.ToString() + "," +
-                            GlobalValue.objQuestionDatas[i].strInputString03.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString04.ToString() + "," + GlobalValue.objQuestionDatas[i].strQuestionString.Replace("\r\n", "\t") + "," +
-                            GlobalValue.objQuestionDatas[i].strSelectString01.ToString() + "," + GlobalValue.objQuestionDatas[i].strSelectString02.ToString() + "," + GlobalValue.objQuestionDatas[i].strSelectString03.ToString() + "," +
-                            GlobalValue.objQuestionDatas[i].strSelectString04.ToString();
+                            GlobalValue.objQuestionDatas[i].nSelectNo.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString01.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strInputString02.Replace(",", "\v") + "," +
+                            GlobalValue.objQuestionDatas[i].strInputString03.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strInputString04.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strQuestionString.Replace("\r\n", "\t").Replace(",", "\v") + "," +
+                            GlobalValue.objQuestionDatas[i].strSelectString01.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strSelectString02.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strSelectString03.Replace(",", "\v") + "," +
+                            GlobalValue.objQuestionDatas[i].strSelectString04.Replace(",", "\v");
                 // For an export an extra ",0" makes 20 fields, which the loader does not accept,
                 // since it wants exactly 19.
                 if (nFileFlag == 1)
@@ -175,6 +175,13 @@ namespace Editor
                     strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString() + "_Images";
 
                     strImagePath = strBufferImagePath + "\\" + strImagePath;
+                    // A picture that is no longer there stops the export, as it stops a load.
+                    if (System.IO.File.Exists(objImageData.strFilePath) == false)
+                    {
+                        objSW.Close();
+                        MessageBox.Show("画像ファイル\n" + objImageData.strFilePath + "\nが見つかりませんでした。書き出しを中断します。");
+                        return (-1);
+                    }
                     System.IO.File.Copy(objImageData.strFilePath, strBufferSaveFilePath + strImagePath, true);
                 }
                 else
@@ -187,7 +194,7 @@ namespace Editor
 
                 strBuffer = objImageData.bUsed.ToString() + "," + objImageData.nColorKeyR.ToString() + "," + objImageData.nColorKeyG.ToString() + "," +
                             objImageData.nColorKeyB.ToString() + "," + objImageData.nIndexNo.ToString() + "," + objImageData.nNextNo.ToString() + "," +
-                            objImageData.nNo.ToString() + "," + objImageData.nPrevNo.ToString() + "," + strImagePath + "," + objImageData.strItemName.ToString();
+                            objImageData.nNo.ToString() + "," + objImageData.nPrevNo.ToString() + "," + strImagePath.Replace(",", "\v") + "," + objImageData.strItemName.Replace(",", "\v");
                 objSW.WriteLine(strBuffer);
 
 
@@ -201,7 +208,7 @@ namespace Editor
             for (i = 0; i < GlobalValue.nNowCategoryDataNo; i++)
             {
                 strBuffer = GlobalValue.objCategoryDatas[i].bUsed.ToString() + "," + GlobalValue.objCategoryDatas[i].nIndexNo.ToString() + "," + GlobalValue.objCategoryDatas[i].nNextNo.ToString() + "," +
-                            GlobalValue.objCategoryDatas[i].nNo.ToString() + "," + GlobalValue.objCategoryDatas[i].nPrevNo.ToString() + "," + GlobalValue.objCategoryDatas[i].strItemName.ToString();
+                            GlobalValue.objCategoryDatas[i].nNo.ToString() + "," + GlobalValue.objCategoryDatas[i].nPrevNo.ToString() + "," + GlobalValue.objCategoryDatas[i].strItemName.Replace(",", "\v");
                 objSW.WriteLine(strBuffer);
             }
 
@@ -217,7 +224,7 @@ namespace Editor
                 // strCategoryName, keeping the row at 9 fields.
                 strBuffer = GlobalValue.objNGWordDatas[i].bUsed.ToString() + "," + GlobalValue.objNGWordDatas[i].nCategoryNo.ToString() + "," + GlobalValue.objNGWordDatas[i].nIndexNo.ToString() + "," +
                             GlobalValue.objNGWordDatas[i].nNextNo.ToString() + "," + GlobalValue.objNGWordDatas[i].nNo.ToString() + "," + GlobalValue.objNGWordDatas[i].nPrevNo.ToString() + ",DUMMY," +
-                            GlobalValue.objNGWordDatas[i].strInputString.ToString() + "," + GlobalValue.objNGWordDatas[i].strSelectString.ToString();
+                            GlobalValue.objNGWordDatas[i].strInputString.Replace(",", "\v") + "," + GlobalValue.objNGWordDatas[i].strSelectString.Replace(",", "\v");
                 objSW.WriteLine(strBuffer);
             }
 
@@ -233,9 +240,9 @@ namespace Editor
         public static int LoadQuestionFileData(string strLoadFileName)
         {
             int i;
-            // The reader is not closed on any early return, so the file stays open until the
-            // reader is collected.
-            StreamReader objSR = new StreamReader(strLoadFileName, Encoding.Default, false);
+            // The file is read whole and closed at once, so an early return or a parse error
+            // leaves it unlocked.
+            StreamReader objSR = new StreamReader(new MemoryStream(File.ReadAllBytes(strLoadFileName)), Encoding.Default, false);
             string strBuffer;
             string[] strBufferSplit;
             int nQuestionDataNum, nImageDataNum, nCategoryDataNum, nNGWordDataNum;
@@ -297,15 +304,15 @@ namespace Editor
                 objQuestionDatas[i].nNo = int.Parse(strBufferSplit[7]);
                 objQuestionDatas[i].nPrevNo = int.Parse(strBufferSplit[8]);
                 objQuestionDatas[i].nSelectNo = int.Parse(strBufferSplit[9]);
-                objQuestionDatas[i].strInputString01 = strBufferSplit[10].ToString();
-                objQuestionDatas[i].strInputString02 = strBufferSplit[11].ToString();
-                objQuestionDatas[i].strInputString03 = strBufferSplit[12].ToString();
-                objQuestionDatas[i].strInputString04 = strBufferSplit[13].ToString();
-                objQuestionDatas[i].strQuestionString = strBufferSplit[14].ToString();
-                objQuestionDatas[i].strSelectString01 = strBufferSplit[15].ToString();
-                objQuestionDatas[i].strSelectString02 = strBufferSplit[16].ToString();
-                objQuestionDatas[i].strSelectString03 = strBufferSplit[17].ToString();
-                objQuestionDatas[i].strSelectString04 = strBufferSplit[18].ToString();
+                objQuestionDatas[i].strInputString01 = strBufferSplit[10].Replace("\v", ",");
+                objQuestionDatas[i].strInputString02 = strBufferSplit[11].Replace("\v", ",");
+                objQuestionDatas[i].strInputString03 = strBufferSplit[12].Replace("\v", ",");
+                objQuestionDatas[i].strInputString04 = strBufferSplit[13].Replace("\v", ",");
+                objQuestionDatas[i].strQuestionString = strBufferSplit[14].Replace("\v", ",");
+                objQuestionDatas[i].strSelectString01 = strBufferSplit[15].Replace("\v", ",");
+                objQuestionDatas[i].strSelectString02 = strBufferSplit[16].Replace("\v", ",");
+                objQuestionDatas[i].strSelectString03 = strBufferSplit[17].Replace("\v", ",");
+                objQuestionDatas[i].strSelectString04 = strBufferSplit[18].Replace("\v", ",");
 
 
                 objQuestionDatas[i].strQuestionString = objQuestionDatas[i].strQuestionString.Replace("\t", "\r\n");
@@ -325,6 +332,7 @@ namespace Editor
                     return (-1);
                 }
 
+                strBufferSplit[8] = strBufferSplit[8].Replace("\v", ",");
                 // A missing picture stops the load with 0 rather than -1, and nothing is applied
                 // to the globals.
                 if (System.IO.File.Exists(strBufferSplit[8].ToString()) == false)
@@ -342,7 +350,7 @@ namespace Editor
                 objImageDatas[i].nNo = int.Parse(strBufferSplit[6]);
                 objImageDatas[i].nPrevNo = int.Parse(strBufferSplit[7]);
                 objImageDatas[i].strFilePath = strBufferSplit[8].ToString();
-                objImageDatas[i].strItemName = strBufferSplit[9].ToString();
+                objImageDatas[i].strItemName = strBufferSplit[9].Replace("\v", ",");
 
 
 
@@ -368,7 +376,7 @@ namespace Editor
                 objCategoryDatas[i].nNextNo = int.Parse(strBufferSplit[2]);
                 objCategoryDatas[i].nNo = int.Parse(strBufferSplit[3]);
                 objCategoryDatas[i].nPrevNo = int.Parse(strBufferSplit[4]);
-                objCategoryDatas[i].strItemName = strBufferSplit[5].ToString();
+                objCategoryDatas[i].strItemName = strBufferSplit[5].Replace("\v", ",");
             }
 
 
@@ -394,8 +402,8 @@ namespace Editor
                 objNGWordDatas[i].nNo = int.Parse(strBufferSplit[4]);
                 objNGWordDatas[i].nPrevNo = int.Parse(strBufferSplit[5]);
                 objNGWordDatas[i].strCategoryName = strBufferSplit[6].ToString();
-                objNGWordDatas[i].strInputString = strBufferSplit[7].ToString();
-                objNGWordDatas[i].strSelectString = strBufferSplit[8].ToString();
+                objNGWordDatas[i].strInputString = strBufferSplit[7].Replace("\v", ",");
+                objNGWordDatas[i].strSelectString = strBufferSplit[8].Replace("\v", ",");
             }
 
             objSR.Close();
@@ -441,10 +449,12 @@ namespace Editor
                     if (ici.FormatDescription == "BMP")
                     {
                         // Only 1 means BMP; anything else gives -1.
+                        objBitmap.Dispose();
                         return (1);
                     }
                 }
             }
+            objBitmap.Dispose();
             return (-1);
         }
 

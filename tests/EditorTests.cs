@@ -155,13 +155,13 @@ public class EditorTests : IDisposable
     public void SavedWorkingFileLoadsBackIntoTheSameTables()
     {
         objGlobalValue.CategoryDataAdd();
-        GlobalValue.objCategoryDatas[0].strItemName = "cat";
+        GlobalValue.objCategoryDatas[0].strItemName = "c,at";
         objGlobalValue.NGWordDataAdd();
         GlobalValue.objNGWordDatas[0].strInputString = "IN";
         objGlobalValue.QuestionDataAdd();
         GlobalValue.objQuestionDatas[0].strQuestionString = "line1\r\nline2";
         GlobalValue.objQuestionDatas[0].nCategoryNo = 1;
-        GlobalValue.objQuestionDatas[0].strSelectString03 = "three";
+        GlobalValue.objQuestionDatas[0].strSelectString03 = "th,ree";
         QuestionData objQuestion = GlobalValue.objQuestionDatas[0];
         CategoryData objCategory = GlobalValue.objCategoryDatas[0];
 
