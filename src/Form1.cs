@@ -153,7 +153,7 @@ namespace Editor
             GlobalValue.objQuestionDatas[nIndexNo].strQuestionString = String.Join("\r\n", txtQuestionString.Lines);
             GlobalValue.objQuestionDatas[nIndexNo].nImageNo = cmbImage.SelectedIndex;
             GlobalValue.objQuestionDatas[nIndexNo].nCategoryNo = cmbCategory.SelectedIndex;
-            GlobalValue.objQuestionDatas[nIndexNo].nAutoFlag = chkAutoFlag.Checked;
+            GlobalValue.objQuestionDatas[nIndexNo].bAutoFlag = chkAutoFlag.Checked;
             GlobalValue.objQuestionDatas[nIndexNo].nSelectNo = (int)numSelectNo.Value;
             GlobalValue.objQuestionDatas[nIndexNo].nAnswerNo = (int)numAnswerNo.Value;
             GlobalValue.objQuestionDatas[nIndexNo].strSelectString01 = txtSelectString01.Text;
@@ -205,7 +205,7 @@ namespace Editor
             txtQuestionString.Text = objQuestionData.strQuestionString;
             cmbImage.SelectedIndex = (objQuestionData.nImageNo < cmbImage.Items.Count) ? objQuestionData.nImageNo : -1;
             cmbCategory.SelectedIndex = (objQuestionData.nCategoryNo < cmbCategory.Items.Count) ? objQuestionData.nCategoryNo : 0;
-            chkAutoFlag.Checked = objQuestionData.nAutoFlag;
+            chkAutoFlag.Checked = objQuestionData.bAutoFlag;
             numSelectNo.Value = objQuestionData.nSelectNo;
             numAnswerNo.Value = objQuestionData.nAnswerNo;
             txtSelectString01.Text = objQuestionData.strSelectString01;

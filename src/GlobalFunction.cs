@@ -129,7 +129,7 @@ namespace Editor
                 // one line; the loader turns tabs back into line breaks.
                 // Fields are joined by commas, so a comma inside a text field is written as a
                 // vertical tab, which the loader turns back into a comma.
-                strBuffer = GlobalValue.objQuestionDatas[i].bUsed.ToString() + "," + GlobalValue.objQuestionDatas[i].nAnswerNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nAutoFlag.ToString() + "," +
+                strBuffer = GlobalValue.objQuestionDatas[i].bUsed.ToString() + "," + GlobalValue.objQuestionDatas[i].nAnswerNo.ToString() + "," + GlobalValue.objQuestionDatas[i].bAutoFlag.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nCategoryNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nImageNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nIndexNo.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nNextNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nNo.ToString() + "," + GlobalValue.objQuestionDatas[i].nPrevNo.ToString() + "," +
                             GlobalValue.objQuestionDatas[i].nSelectNo.ToString() + "," + GlobalValue.objQuestionDatas[i].strInputString01.Replace(",", "\v") + "," + GlobalValue.objQuestionDatas[i].strInputString02.Replace(",", "\v") + "," +
@@ -296,7 +296,7 @@ namespace Editor
                 objQuestionDatas[i].nAnswerNo = int.Parse(strBufferSplit[1]);
                 // The saved value is read back with Boolean.Parse, so it must be "True" or
                 // "False".
-                objQuestionDatas[i].nAutoFlag = Boolean.Parse(strBufferSplit[2]);
+                objQuestionDatas[i].bAutoFlag = Boolean.Parse(strBufferSplit[2]);
                 objQuestionDatas[i].nCategoryNo = int.Parse(strBufferSplit[3]);
                 objQuestionDatas[i].nImageNo = int.Parse(strBufferSplit[4]);
                 objQuestionDatas[i].nIndexNo = int.Parse(strBufferSplit[5]);

@@ -58,7 +58,7 @@ namespace Editor
         public int nImageNo;
         public int nCategoryNo;
         public int nSelectNo;
-        public bool nAutoFlag;
+        public bool bAutoFlag;
         public int nAnswerNo;
         public string strQuestionString;
         public string strSelectString01;

@@ -93,7 +93,7 @@ public class EditorTests : IDisposable
 
         QuestionData q = GlobalValue.objQuestionDatas[0];
         Assert.Equal(new object[] { 1, "two\r\nlines", true, 0, 1, true, 3, 2, 0, 1, -1, -1, "s1", "s2", "s3", "s4", "I1", "I2", "I3", "I4", "two" },
-            new object[] { GlobalValue.nNowQuestionDataNo, q.strQuestionString, q.bUsed, q.nImageNo, q.nCategoryNo, q.nAutoFlag, q.nSelectNo, q.nAnswerNo, q.nIndexNo, q.nNo, q.nPrevNo, q.nNextNo,
+            new object[] { GlobalValue.nNowQuestionDataNo, q.strQuestionString, q.bUsed, q.nImageNo, q.nCategoryNo, q.bAutoFlag, q.nSelectNo, q.nAnswerNo, q.nIndexNo, q.nNo, q.nPrevNo, q.nNextNo,
                 q.strSelectString01, q.strSelectString02, q.strSelectString03, q.strSelectString04, q.strInputString01, q.strInputString02, q.strInputString03, q.strInputString04, Find<ListBox>("lstQuestion").Items[0] });
     }
 
