@@ -105,12 +105,12 @@ namespace Editor
             strBufferSaveFilePath = "";
             for (i = 0; i < strBufferSplit.Length - 1; i++)
             {
-                strBufferSaveFilePath += strBufferSplit[i].ToString() + "\\";
+                strBufferSaveFilePath += strBufferSplit[i] + "\\";
             }
             strBufferSplit = strSaveFileName.Split('\\', '/');
             // Images go into a folder named after the save file plus "_Images", beside it; for
             // "C:\q\set.txt" that is "C:\q\set.txt_Images".
-            strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString() + "_Images";
+            strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1] + "_Images";
 
             strBuffer = "****STRUCT DATA NUMBER****";
             objSW.WriteLine(strBuffer);
@@ -169,10 +169,10 @@ namespace Editor
                 if (nFileFlag == 1)
                 {
                     strBufferSplit = objImageData.strFilePath.Split('\\', '/');
-                    strImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString();
+                    strImagePath = strBufferSplit[strBufferSplit.Length - 1];
 
                     strBufferSplit = strSaveFileName.Split('\\', '/');
-                    strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1].ToString() + "_Images";
+                    strBufferImagePath = strBufferSplit[strBufferSplit.Length - 1] + "_Images";
 
                     strImagePath = strBufferImagePath + "\\" + strImagePath;
                     // A picture that is no longer there stops the export, as it stops a load.
@@ -335,9 +335,9 @@ namespace Editor
                 strBufferSplit[8] = strBufferSplit[8].Replace("\v", ",");
                 // A missing picture stops the load with 0 rather than -1, and nothing is applied
                 // to the globals.
-                if (System.IO.File.Exists(strBufferSplit[8].ToString()) == false)
+                if (System.IO.File.Exists(strBufferSplit[8]) == false)
                 {
-                    MessageBox.Show("作業ファイル用イメージ\n" + strBufferSplit[8].ToString() + "\nが見つかりませんでした。読み込みを中断します。");
+                    MessageBox.Show("作業ファイル用イメージ\n" + strBufferSplit[8] + "\nが見つかりませんでした。読み込みを中断します。");
                     return 0;
                 }
 
@@ -349,7 +349,7 @@ namespace Editor
                 objImageDatas[i].nNextNo = int.Parse(strBufferSplit[5]);
                 objImageDatas[i].nNo = int.Parse(strBufferSplit[6]);
                 objImageDatas[i].nPrevNo = int.Parse(strBufferSplit[7]);
-                objImageDatas[i].strFilePath = strBufferSplit[8].ToString();
+                objImageDatas[i].strFilePath = strBufferSplit[8];
                 objImageDatas[i].strItemName = strBufferSplit[9].Replace("\v", ",");
 
 
@@ -401,7 +401,7 @@ namespace Editor
                 objNGWordDatas[i].nNextNo = int.Parse(strBufferSplit[3]);
                 objNGWordDatas[i].nNo = int.Parse(strBufferSplit[4]);
                 objNGWordDatas[i].nPrevNo = int.Parse(strBufferSplit[5]);
-                objNGWordDatas[i].strCategoryName = strBufferSplit[6].ToString();
+                objNGWordDatas[i].strCategoryName = strBufferSplit[6];
                 objNGWordDatas[i].strInputString = strBufferSplit[7].Replace("\v", ",");
                 objNGWordDatas[i].strSelectString = strBufferSplit[8].Replace("\v", ",");
             }
